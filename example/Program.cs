@@ -59,7 +59,9 @@ var checkpoint = new GameObject("Checkpoint");
 checkpoint.transform.position = new Vector3(3, 5, 4);
 new GameObject("Destination").transform.position = new Vector3(-2, 0, 0);
 Engine.Play(0.1f);
-Console.Write($"Arrow faces Checkpoint (3, 5, 4): {arrow.forward.x:0.##}, {arrow.forward.y:0.##}, {arrow.forward.z:0.##}");
+Console.Write($"Arrow faces Checkpoint (3, 5, 4): {Facing()}");
 checkpoint.SetActive(false);
 Engine.Play(0.1f);
-Console.WriteLine($"; then Destination (-2, 0, 0): {arrow.forward.x:0.##}, {arrow.forward.y:0.##}, {arrow.forward.z:0.##}");
+Console.WriteLine($"; then Destination (-2, 0, 0): {Facing()}");
+
+string Facing() => $"{arrow.forward.x:0.##}, {arrow.forward.y:0.##}, {arrow.forward.z:0.##}";
