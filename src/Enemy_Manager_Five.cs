@@ -25,6 +25,7 @@ public class Enemy_Manager_Five : MonoBehaviour {
         if (thug1 == true && thug2 == true && thug3 == true)
         {
             Invoke("FightOver", 2);
+            enabled = false;
         }
     }
     /// <summary>

@@ -23,6 +23,7 @@ public class Enemy_Manager_Four : MonoBehaviour {
         if (thug1 == true && thug2 == true)
         {
             Invoke("FightOver", 2);
+            enabled = false;
         }
     }
     void FightOver()

@@ -17,8 +17,8 @@ public class enemy_Manageer : MonoBehaviour
 	{
 		if(thug1 && thug2)
 		{
-			// Both flags stay true, so another FightOver is scheduled every frame from then on.
 			Invoke ("FightOver", 2f);
+			enabled = false;
 		}
 	}
 	void FightOver()

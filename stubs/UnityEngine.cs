@@ -40,6 +40,7 @@ namespace UnityEngine
     public class MonoBehaviour : Component
     {
         internal bool started;
+        public bool enabled = true;
 
         public void Invoke(string methodName, float time) => Engine.Schedule(this, methodName, time);
 
@@ -108,8 +109,8 @@ namespace UnityEngine
     }
 
     /// <summary>
-    /// The host's frame loop. Each frame at a fixed step, every script on an active object gets Start
-    /// once, then Update; game time advances by the step times Time.timeScale and due Invokes run.
+    /// The host's frame loop. Each frame at a fixed step, every enabled script on an active object gets
+    /// Start once, then Update; game time advances by the step times Time.timeScale and due Invokes run.
     /// </summary>
     public static class Engine
     {
@@ -146,7 +147,7 @@ namespace UnityEngine
         static void Frame()
         {
             int current = scene;
-            foreach (var script in objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList())
+            foreach (var script in objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).Where(s => s.enabled).ToList())
             {
                 if (!script.started)
                 {
