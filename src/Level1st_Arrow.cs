@@ -16,7 +16,7 @@ public class Level1st_Arrow : MonoBehaviour {
 
         // Pick a new target only when none is held or the held one was deactivated. Checkpoint
         // takes priority over Destination.
-        if (target1 == null || !target1.gameObject.activeSelf)
+        if (target1 == null || !target1.activeSelf)
         {
             if (GameObject.Find("Checkpoint") != null && (GameObject.Find("Checkpoint").activeSelf))
             {

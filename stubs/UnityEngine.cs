@@ -58,7 +58,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public bool activeSelf { get; private set; } = true;
         public Transform transform { get; }
-        public GameObject gameObject => this;
         internal readonly List<Component> components = new();
 
         public GameObject(string name)
